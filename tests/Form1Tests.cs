@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -143,7 +144,7 @@ namespace Friesgruppen.Tests {
             timer.Dispose();
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) {
+        private static IEnumerable<Control> Descendants(Control parent) {
             foreach (Control child in parent.Controls) {
                 yield return child;
                 foreach (Control grandChild in Descendants(child)) {
