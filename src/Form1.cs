@@ -41,6 +41,10 @@ namespace Friesgruppen {
         private void CleanImage() {
             // New bitmaps drop every stroke. b2 receives the same strokes as b plus the guide
             // lines, so the guide checkbox only swaps which bitmap is shown.
+            if (b != null) {
+                b.Dispose();
+                b2.Dispose();
+            }
             b = new Bitmap(panel4.Width, panel4.Height);
             b2 = new Bitmap(panel4.Width, panel4.Height);
 
@@ -63,6 +67,7 @@ namespace Friesgruppen {
             g.DrawLine(Pens.LightGray, offset + offset / 2, 0, offset + offset / 2, maxheight);
             g.DrawLine(Pens.LightGray, offset + 3 * (offset / 2), 0, offset + 3 * (offset / 2), maxheight);
             g.DrawLine(Pens.LightGray, 0, maxheight / 2, maxwidth, maxheight / 2);
+            g.Dispose();
 
             // The new bitmaps must be attached again according to the guide checkbox.
             checkBox1_CheckedChanged(null, null);
@@ -122,9 +127,15 @@ namespace Friesgruppen {
                     b3.Save(saveFileDialog.FileName);
                 }
             }
+            saveFileDialog.Dispose();
         }
 
         private void panel4_MouseDown(object sender, MouseEventArgs e) {
+            // The form's own mouse events come here too; their form coordinates are moved into the
+            // strip's.
+            if (sender == this) {
+                e = new MouseEventArgs(e.Button, e.Clicks, e.X - panel4.Left, e.Y - panel4.Top, e.Delta);
+            }
             ox = e.X;
             oy = e.Y;
         }
@@ -139,9 +150,11 @@ namespace Friesgruppen {
 
             Graphics g = Graphics.FromImage(b);
             g.DrawLine(pen, offs1 + drn1, oy, offs1 + drn2, ny);
+            g.Dispose();
 
             g = Graphics.FromImage(b2);
             g.DrawLine(pen, offs1 + drn1, oy, offs1 + drn2, ny);
+            g.Dispose();
         }
 
         /// <summary>
@@ -156,9 +169,11 @@ namespace Friesgruppen {
 
             Graphics g = Graphics.FromImage(b);
             g.DrawLine(pen, offs1 + offset - drn1, maxheight - oy, offs1 + offset - drn2, maxheight - ny);
+            g.Dispose();
 
             g = Graphics.FromImage(b2);
             g.DrawLine(pen, offs1 + offset - drn1, maxheight - oy, offs1 + offset - drn2, maxheight - ny);
+            g.Dispose();
         }
 
         /// <summary>
@@ -172,9 +187,11 @@ namespace Friesgruppen {
 
             Graphics g = Graphics.FromImage(b);
             g.DrawLine(pen, offs1 + (offset / 2) - drn1, maxheight - oy, offs1 + (offset / 2) - drn2, maxheight - ny);
+            g.Dispose();
 
             g = Graphics.FromImage(b2);
             g.DrawLine(pen, offs1 + (offset / 2) - drn1, maxheight - oy, offs1 + (offset / 2) - drn2, maxheight - ny);
+            g.Dispose();
         }
 
         /// <summary>
@@ -188,9 +205,11 @@ namespace Friesgruppen {
 
             Graphics g = Graphics.FromImage(b);
             g.DrawLine(pen, offs1 + offset - drn1, oy, offs1 + offset - drn2, ny);
+            g.Dispose();
 
             g = Graphics.FromImage(b2);
             g.DrawLine(pen, offs1 + offset - drn1, oy, offs1 + offset - drn2, ny);
+            g.Dispose();
         }
 
         /// <summary>
@@ -203,9 +222,11 @@ namespace Friesgruppen {
 
             Graphics g = Graphics.FromImage(b);
             g.DrawLine(pen, offs1 + drn1, maxheight - oy, offs1 + drn2, maxheight - ny);
+            g.Dispose();
 
             g = Graphics.FromImage(b2);
             g.DrawLine(pen, offs1 + drn1, maxheight - oy, offs1 + drn2, maxheight - ny);
+            g.Dispose();
         }
 
         /// <summary>
@@ -219,12 +240,19 @@ namespace Friesgruppen {
 
             Graphics g = Graphics.FromImage(b);
             g.DrawLine(pen, offs1 + (offset / 2) + drn1, maxheight - oy, offs1 + (offset / 2) + drn2, maxheight - ny);
+            g.Dispose();
 
             g = Graphics.FromImage(b2);
             g.DrawLine(pen, offs1 + (offset / 2) + drn1, maxheight - oy, offs1 + (offset / 2) + drn2, maxheight - ny);
+            g.Dispose();
         }
 
         private void panel4_MouseMove(object sender, MouseEventArgs e) {
+            // The form's own mouse events come here too; their form coordinates are moved into the
+            // strip's.
+            if (sender == this) {
+                e = new MouseEventArgs(e.Button, e.Clicks, e.X - panel4.Left, e.Y - panel4.Top, e.Delta);
+            }
             if (e.Button == MouseButtons.Left) {
                 // ox and oy stay -1 after CleanImage until a press or a move sets them, so the
                 // first move after a reset only records the start point.
@@ -306,6 +334,7 @@ namespace Friesgruppen {
                         DrawP1G1(pen4, e.X, e.Y, 1);
                         DrawP1G1(pen5, e.X, e.Y, 2);
                     }
+                    g.Dispose();
                 }
 
                 // Each move continues the stroke from the last position, even when nothing was
