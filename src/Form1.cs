@@ -257,8 +257,6 @@ namespace Friesgruppen {
                 // ox and oy stay -1 after CleanImage until a press or a move sets them, so the
                 // first move after a reset only records the start point.
                 if ((ox >= 0) && (oy >= 0)) {
-                    Graphics g = Graphics.FromImage(b);
-
                     // Every mode draws the plain shifted copies; the cases below only add mirrored
                     // or turned ones.
                     DrawOrig(pen1, e.X, e.Y, -2);
@@ -334,7 +332,6 @@ namespace Friesgruppen {
                         DrawP1G1(pen4, e.X, e.Y, 1);
                         DrawP1G1(pen5, e.X, e.Y, 2);
                     }
-                    g.Dispose();
                 }
 
                 // Each move continues the stroke from the last position, even when nothing was
